@@ -109,32 +109,32 @@ namespace USBAutorunGenerationTool
 			profileValue = GLOBAL.TrimForReadIniFile(profileValue);
 			text = GLOBAL.ReduceDoubleQuotation(text);
 			profileValue = GLOBAL.ReduceDoubleQuotation(profileValue);
-			// Strips half-width and full-width (U+3000) leading spaces so IsPathRooted sees the
+			// Strips half-width and full-width (U+3000) leading spaces so GetPathRoot sees the
 			// root.
 			text = text.TrimStart(' ', '\u3000');
 			profileValue = profileValue.TrimStart(' ', '\u3000');
 
 			// An empty or unrooted value falls back to GetDrive(null) and an empty path.
-			if (text == null || text == "" || !Path.IsPathRooted(text))
+			if (text == null || text == "" || GLOBAL.GetPathRoot(text) == "")
 			{
 				SrcDrive = GLOBAL.GetDrive(null);
 				SrcPath = "";
 			}
 			else
 			{
-				SrcDrive = GLOBAL.GetDrive(Path.GetPathRoot(text));
+				SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(text));
 				// For "E:\logs\a.csv" the root is "E:\", which leaves SrcPath "logs\a.csv".
-				SrcPath = text.Replace(Path.GetPathRoot(text), "").Trim(' ');
+				SrcPath = text.Replace(GLOBAL.GetPathRoot(text), "").Trim(' ');
 			}
-			if (profileValue == null || profileValue == "" || !Path.IsPathRooted(profileValue))
+			if (profileValue == null || profileValue == "" || GLOBAL.GetPathRoot(profileValue) == "")
 			{
 				DstDrive = GLOBAL.GetDrive(null);
 				DstFolderPath = "";
 			}
 			else
 			{
-				DstDrive = GLOBAL.GetDrive(Path.GetPathRoot(profileValue));
-				DstFolderPath = profileValue.Replace(Path.GetPathRoot(profileValue), "").Trim(' ');
+				DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(profileValue));
+				DstFolderPath = profileValue.Replace(GLOBAL.GetPathRoot(profileValue), "").Trim(' ');
 			}
 			base.ReadIniFile(num, prof);
 			// An empty title after the base read falls back to the command's default name.

@@ -4,8 +4,6 @@ using System.IO;
 
 using System.Windows.Forms;
 
-using USBAutorunGenerationTool.GUI;
-using USBAutorunGenerationTool.GUI.Events;
 using USBAutorunDefinitionFileCreationTool;
 using Properties = USBAutorunDefinitionFileCreationTool.Properties;
 

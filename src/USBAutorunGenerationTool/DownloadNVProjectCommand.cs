@@ -125,13 +125,13 @@ namespace USBAutorunGenerationTool
             string srcPathWithDrive = prof.GetProfileValue(COMMAND_X, "src_path");
             srcPathWithDrive = GLOBAL.TrimForReadIniFile(srcPathWithDrive);
             srcPathWithDrive = GLOBAL.ReduceDoubleQuotation(srcPathWithDrive);
-            // Leading half-width or full-width spaces would make Path.IsPathRooted return false: "
-            // E:\proj" is not rooted but "E:\proj" is. For "E:\proj\a", Path.GetPathRoot gives
+            // Leading half-width or full-width spaces would hide the root from GLOBAL.GetPathRoot: "
+            // E:\proj" is not rooted but "E:\proj" is. For "E:\proj\a", GLOBAL.GetPathRoot gives
             // "E:\" and the stored relative path becomes "proj\a".
             srcPathWithDrive = srcPathWithDrive.TrimStart(new char[] { (char)0x20, (char)0x3000 });   //0x20=半角スペース,0x3000=全角スペース
 
             //ソースパスがnullなら
-            if (srcPathWithDrive == null || srcPathWithDrive == "" || !Path.IsPathRooted(srcPathWithDrive))
+            if (srcPathWithDrive == null || srcPathWithDrive == "" || GLOBAL.GetPathRoot(srcPathWithDrive) == "")
             {
                 //ドライブ名とパスに初期化値を代入
                 this._srcDrive = GLOBAL.GetDrive(null);
@@ -145,9 +145,9 @@ namespace USBAutorunGenerationTool
 
                 //ドライブ文字列を決定
                 //指定したドライブ名がなかったらリムーバブルメディアを選択して使う
-                this._srcDrive = GLOBAL.GetDrive(Path.GetPathRoot(srcPathWithDrive));
+                this._srcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(srcPathWithDrive));
                 //ソースパスからルートパスの部分を切り落とした文字列を代入する
-                this._srcPath = srcPathWithDrive.Replace(Path.GetPathRoot(srcPathWithDrive), "").Trim(new char[] { ' ' });
+                this._srcPath = srcPathWithDrive.Replace(GLOBAL.GetPathRoot(srcPathWithDrive), "").Trim(new char[] { ' ' });
 
                 //初期化オプションを読み込む
                 try

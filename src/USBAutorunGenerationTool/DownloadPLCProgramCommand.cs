@@ -151,15 +151,15 @@ namespace USBAutorunGenerationTool
 
              // An empty or unrooted path falls back to the default drive with an empty path
              // instead of failing.
-             if (tmpSrcPath == null || tmpSrcPath == "" || Path.IsPathRooted(tmpSrcPath) == false)
+             if (tmpSrcPath == null || tmpSrcPath == "" || GLOBAL.GetPathRoot(tmpSrcPath) == "")
              {
                  SrcDrive = GLOBAL.GetDrive(null);
                  SrcPath = "";
              }
              else
              {
-                 SrcDrive = GLOBAL.GetDrive(Path.GetPathRoot(tmpSrcPath));
-                 SrcPath = tmpSrcPath.Replace(Path.GetPathRoot(tmpSrcPath), "").Trim(new char[] { ' ' });
+                 SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(tmpSrcPath));
+                 SrcPath = tmpSrcPath.Replace(GLOBAL.GetPathRoot(tmpSrcPath), "").Trim(new char[] { ' ' });
              }
 
 	    	String iface = prof.GetProfileValue(sectionCommand, "dst_port");

@@ -150,6 +150,19 @@ namespace USBAutorunGenerationTool
             }
         }
 
+        //パスからルートディレクトリを取得するメソッド
+        public static string GetPathRoot(string path)
+        {
+            // As Windows' Path.GetPathRoot for a drive letter, which System.IO.Path does not know
+            // under Mono on Linux: "B:\HGDATA01\a.zld" gives B:\ and "B:a" gives B:. A path with
+            // no drive gives "".
+            if (path == null || path.Length < 2 || !char.IsLetter(path[0]) || path[1] != ':')
+            {
+                return "";
+            }
+            return (path.Length > 2 && path[2] == '\\') ? path.Substring(0, 3) : path.Substring(0, 2);
+        }
+
 
         //--------------------------------------------------
         // INIファイル関連

@@ -279,7 +279,7 @@ namespace USBAutorunGenerationTool
                 }
 
                 //コメント
-                string comment = prof.GetProfileValue(GLOBAL.Section_COMMENT, GLOBAL.Key_comment);
+                string comment = GLOBAL.ReduceEscapeChars(GLOBAL.ReduceDoubleQuotation(GLOBAL.TrimForReadIniFile(prof.GetProfileValue(GLOBAL.Section_COMMENT, GLOBAL.Key_comment))));
                 if (comment == null)
                 {
                     comment = "";

@@ -497,6 +497,7 @@ namespace USBAutorunGenerationTool {
 							//	Exit
 							//
 							this.Close();
+							return;
 						} else {
 							return;
 						}

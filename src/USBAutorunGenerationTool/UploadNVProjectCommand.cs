@@ -124,17 +124,17 @@ namespace USBAutorunGenerationTool
             str_dstPath = GLOBAL.ReduceDoubleQuotation(str_dstPath);
             str_dstPath = str_dstPath.TrimStart(new Char[] { ' ', '　' });
             // An empty or relative path loads as the default drive with an empty folder.
-            if (str_dstPath == null || str_dstPath == "" || Path.IsPathRooted(str_dstPath) == false)
+            if (str_dstPath == null || str_dstPath == "" || GLOBAL.GetPathRoot(str_dstPath) == "")
             {
                 DstDrive = GLOBAL.GetDrive(null);
                 DstFolderPath = "";
             }
             else
             {
-                DstDrive = GLOBAL.GetDrive(Path.GetPathRoot(str_dstPath));
+                DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(str_dstPath));
                 // Strips the root and trailing half-width spaces, e.g. "E:\NVDATA\p" has root
                 // "E:\" and gives "NVDATA\p".
-                DstFolderPath = str_dstPath.Replace(Path.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
+                DstFolderPath = str_dstPath.Replace(GLOBAL.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
             }
 
             //共通の読込処理

@@ -109,12 +109,12 @@ namespace USBAutorunGenerationTool
             SrcInterfaceConnectedWithPLC = ((UploadPLCProgramCommandUC)userControl).SrcInterfaceConnectedWithPLC;
             
             // The branches are tested in order, so station-number mode wins if both flags are set.
-            if(SrcInterfaceConnectedWithPLC == "Ethernet" && ((UploadPLCProgramCommandUC)userControl).UseStationNumber)
+            if(SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommandUC)userControl).UseStationNumber)
             {
                 SrcNetworkNumber = ((UploadPLCProgramCommandUC)userControl).SrcNetworkNumber;
                 SrcStationNoOrIPAddress = 1;
             }
-            else if(SrcInterfaceConnectedWithPLC == "Ethernet" && ((UploadPLCProgramCommandUC)userControl).UseIPAdress)
+            else if(SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommandUC)userControl).UseIPAdress)
             {
                 SrcIPAddress = ((UploadPLCProgramCommandUC)userControl).IPAdress;
                 SrcPortNumber = ((UploadPLCProgramCommandUC)userControl).PortNumber;
@@ -204,15 +204,15 @@ namespace USBAutorunGenerationTool
 
             str_dstPath = GLOBAL.ReduceDoubleQuotation(str_dstPath);
             str_dstPath = str_dstPath.TrimStart(new Char[] { ' ', '　' });
-            if (str_dstPath == null || str_dstPath == "" || Path.IsPathRooted(str_dstPath) == false)
+            if (str_dstPath == null || str_dstPath == "" || GLOBAL.GetPathRoot(str_dstPath) == "")
             {
                 DstDrive = GLOBAL.GetDrive(null);
                 DstFolderPath = "";
             }
             else
             {
-                DstDrive = GLOBAL.GetDrive(Path.GetPathRoot(str_dstPath));
-                DstFolderPath = str_dstPath.Replace(Path.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
+                DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(str_dstPath));
+                DstFolderPath = str_dstPath.Replace(GLOBAL.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
             }
 
 

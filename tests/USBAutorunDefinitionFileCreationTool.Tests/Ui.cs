@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using USBAutorunGenerationTool;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -39,12 +41,106 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
         {
             return ((ToolStripMenuItem)Get<MenuStrip>(window, "menu").Items[menu]).DropDown.Items[item];
         }
+
+        /// <summary>
+        /// The main window as Program.Main starts it.
+        /// </summary>
+        public static MainWindow Start()
+        {
+            MainWindow window = new MainWindow();
+            window.Show();
+            Application.DoEvents();
+            return window;
+        }
+
+        /// <summary>
+        /// The settings dialog of a button, built as MainWindow.OpenCommandSettings builds it but
+        /// shown without a modal loop, with the given entry of its command list chosen.
+        /// </summary>
+        public static CommandSettings OpenSettings(MainWindow window, int slot, int command)
+        {
+            CommandSettings dialog = new CommandSettings(slot, window.GetCommandSetting(slot));
+            dialog.Show(window);
+            Get<ComboBox>(dialog, "cmbCommand").SelectedIndex = command;
+            Application.DoEvents();
+            return dialog;
+        }
+
+        public static T Panel<T>(CommandSettings dialog) where T : MyUserControl
+        {
+            return dialog.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>
+        /// Clicks OK and gives the messages it showed.
+        /// </summary>
+        public static List<string> Ok(CommandSettings dialog, string title)
+        {
+            Get<TextBox>(dialog, "tbTitle").Text = title;
+            using (ModalWatch watch = new ModalWatch())
+            {
+                Get<Button>(dialog, "btnOK").PerformClick();
+                Application.DoEvents();
+                return watch.Messages;
+            }
+        }
+
+        /// <summary>
+        /// Registers a command on a button through its settings dialog.
+        /// </summary>
+        public static void Register<T>(MainWindow window, int slot, int command, string title, Action<T> fill) where T : MyUserControl
+        {
+            CommandSettings dialog = OpenSettings(window, slot, command);
+            fill(Panel<T>(dialog));
+            Assert.Empty(Ok(dialog, title));
+            Assert.True(dialog.IsDisposed || !dialog.Visible);
+        }
+
+        /// <summary>
+        /// File > Save onto path, which is made first, as after an earlier Save As.
+        /// </summary>
+        public static List<string> Save(MainWindow window, string path)
+        {
+            File.WriteAllText(path, "");
+            Get<IniFileManager>(window, "iniFileManager").FilePath = path;
+            Get<SaveFileDialog>(window, "saveFileDialog").FileName = path;
+            using (ModalWatch watch = new ModalWatch())
+            {
+                MenuItem(window, 0, 3).PerformClick();
+                return watch.Messages;
+            }
+        }
+
+        public static string TempFile()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ini");
+        }
+
+        /// <summary>
+        /// Types keys into the focused field of a control as the keyboard does: key down, the
+        /// character, key up.
+        /// </summary>
+        public static void Type(Control control, string keys)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", Any);
+            foreach (char key in keys)
+            {
+                Control field = control.Controls.Cast<Control>().Single(c => c.Focused);
+                IntPtr code = (IntPtr)(key == '.' ? (int)Keys.OemPeriod : key == '\b' ? (int)Keys.Back : key);
+                wndProc.Invoke(field, new object[] { Message.Create(field.Handle, 0x100, code, IntPtr.Zero) });
+                wndProc.Invoke(field, new object[] { Message.Create(field.Handle, 0x102, (IntPtr)key, IntPtr.Zero) });
+                wndProc.Invoke(field, new object[] { Message.Create(field.Handle, 0x101, code, IntPtr.Zero) });
+                Application.DoEvents();
+            }
+        }
     }
 
     /// <summary>
     /// While it lives, every modal window that opens is handled: a message box has its text
-    /// recorded and is answered with Answer; any other form goes to onForm. A window still open
-    /// after twenty seconds is cancelled, so that a test fails instead of hanging.
+    /// recorded and is answered with Answer; any other form goes to onForm once it has been open
+    /// for half a second (a file dialog clicked sooner hangs under Mono, still listing its
+    /// folder). A window still open after twenty seconds is cancelled, so that a test fails
+    /// instead of hanging.
     /// </summary>
     internal sealed class ModalWatch : IDisposable
     {
@@ -53,7 +149,7 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
         public DialogResult Answer = DialogResult.OK;
 
         private readonly Action<Form> onForm;
-        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly Dictionary<Form, int> ticks = new Dictionary<Form, int>();
         private readonly Stopwatch clock = Stopwatch.StartNew();
         private readonly Timer timer = new Timer { Interval = 50 };
 
@@ -72,17 +168,23 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
                 {
                     continue;
                 }
+                int count;
+                ticks.TryGetValue(form, out count);
+                ticks[form] = ++count;
                 if (clock.Elapsed.TotalSeconds > 20)
                 {
                     Messages.Add("timed out: " + form.GetType().Name);
                     form.DialogResult = DialogResult.Cancel;
                 }
-                else if (seen.Add(form) && form.GetType().Name == "MessageBoxForm")
+                else if (form.GetType().Name == "MessageBoxForm")
                 {
-                    Messages.Add(Ui.Get<string>(form, "msgbox_text"));
-                    form.DialogResult = Answer;
+                    if (count == 1)
+                    {
+                        Messages.Add(Ui.Get<string>(form, "msgbox_text"));
+                        form.DialogResult = Answer;
+                    }
                 }
-                else if (form.GetType().Name != "MessageBoxForm" && !Forms.Contains(form))
+                else if (count == 10)
                 {
                     Forms.Add(form);
                     if (onForm != null)

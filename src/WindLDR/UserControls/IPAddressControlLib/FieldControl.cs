@@ -26,20 +26,32 @@ namespace WindLDR.UserControls.IPAddressControlLib
 		}
 
 		/// <summary>
-		/// '.' hands the focus to the next field and Backspace in an empty field to the previous
-		/// one; any other character but a digit is refused.
+		/// Backspace in an empty field hands the focus to the previous field.
+		/// </summary>
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Back && TextLength == 0)
+			{
+				e.SuppressKeyPress = true;
+				CedeFocus(Direction.Reverse, Selection.None);
+			}
+			base.OnKeyDown(e);
+		}
+
+		/// <summary>
+		/// '.' hands the focus to the next field. In an empty or wholly selected field, as right
+		/// after a third digit has moved the focus on, it is passed over. Any other character but
+		/// a digit is refused.
 		/// </summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			if (e.KeyChar == '.')
 			{
 				e.Handled = true;
-				CedeFocus(Direction.Forward, Selection.All);
-			}
-			else if (e.KeyChar == '\b' && TextLength == 0)
-			{
-				e.Handled = true;
-				CedeFocus(Direction.Reverse, Selection.None);
+				if (SelectionLength < TextLength)
+				{
+					CedeFocus(Direction.Forward, Selection.All);
+				}
 			}
 			else if (!char.IsControl(e.KeyChar) && (e.KeyChar < '0' || e.KeyChar > '9'))
 			{

@@ -1,7 +1,6 @@
 namespace WindLDR.UserControls.IPAddressControlLib
 {
 	using System;
-	using System.ComponentModel;
 	using System.Windows.Forms;
 
 	/// <summary>
@@ -57,7 +56,6 @@ namespace WindLDR.UserControls.IPAddressControlLib
 		/// The dotted address: what the four fields hold, joined by dots, so a blank field gives
 		/// an address such as "127..0.1". Setting it fills the fields from its dotted parts.
 		/// </summary>
-		[Browsable(true)]
 		public override string Text
 		{
 			get

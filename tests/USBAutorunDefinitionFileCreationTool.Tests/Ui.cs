@@ -32,11 +32,6 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
             throw new MissingFieldException(owner.GetType().Name, name);
         }
 
-        public static void Set(object owner, string name, object value)
-        {
-            owner.GetType().GetField(name, Any).SetValue(owner, value);
-        }
-
         public static ToolStripItem MenuItem(Form window, int menu, int item)
         {
             return ((ToolStripMenuItem)Get<MenuStrip>(window, "menu").Items[menu]).DropDown.Items[item];

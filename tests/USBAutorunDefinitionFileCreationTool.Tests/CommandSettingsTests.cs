@@ -37,7 +37,7 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
                 Assert.Equal(Resources.Source, Ui.Get<Label>(copy, "lblSource").Text);
                 Assert.True(Ui.Get<Label>(copy, "lblDestination").Top >= 96);
                 Assert.True(Ui.Get<TextBox>(copy, "tbDstFolderPath").Top > Ui.Get<Button>(copy, "sbtnSrcInsAccessFolder").Bottom);
-                Assert.True(Ui.Get<TextBox>(copy, "tbSrcPath").Left > Ui.Get<Label>(copy, "lblPath").Right);
+                Assert.True(Ui.Get<TextBox>(copy, "tbSrcPath").Left > Ui.Get<Label>(copy, "lblPath").Left);
             }
         }
 

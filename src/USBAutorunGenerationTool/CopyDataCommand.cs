@@ -124,7 +124,7 @@ namespace USBAutorunGenerationTool
 			{
 				SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(text));
 				// For "E:\logs\a.csv" the root is "E:\", which leaves SrcPath "logs\a.csv".
-				SrcPath = text.Replace(GLOBAL.GetPathRoot(text), "").Trim(' ');
+				SrcPath = text.Substring(GLOBAL.GetPathRoot(text).Length).Trim(' ');
 			}
 			if (profileValue == null || profileValue == "" || GLOBAL.GetPathRoot(profileValue) == "")
 			{
@@ -134,7 +134,7 @@ namespace USBAutorunGenerationTool
 			else
 			{
 				DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(profileValue));
-				DstFolderPath = profileValue.Replace(GLOBAL.GetPathRoot(profileValue), "").Trim(' ');
+				DstFolderPath = profileValue.Substring(GLOBAL.GetPathRoot(profileValue).Length).Trim(' ');
 			}
 			base.ReadIniFile(num, prof);
 			// An empty title after the base read falls back to the command's default name.

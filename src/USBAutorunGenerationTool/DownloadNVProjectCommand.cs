@@ -147,7 +147,7 @@ namespace USBAutorunGenerationTool
                 //指定したドライブ名がなかったらリムーバブルメディアを選択して使う
                 this._srcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(srcPathWithDrive));
                 //ソースパスからルートパスの部分を切り落とした文字列を代入する
-                this._srcPath = srcPathWithDrive.Replace(GLOBAL.GetPathRoot(srcPathWithDrive), "").Trim(new char[] { ' ' });
+                this._srcPath = srcPathWithDrive.Substring(GLOBAL.GetPathRoot(srcPathWithDrive).Length).Trim(new char[] { ' ' });
 
                 //初期化オプションを読み込む
                 try

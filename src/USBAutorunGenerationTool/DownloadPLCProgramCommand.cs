@@ -159,7 +159,7 @@ namespace USBAutorunGenerationTool
              else
              {
                  SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(tmpSrcPath));
-                 SrcPath = tmpSrcPath.Replace(GLOBAL.GetPathRoot(tmpSrcPath), "").Trim(new char[] { ' ' });
+                 SrcPath = tmpSrcPath.Substring(GLOBAL.GetPathRoot(tmpSrcPath).Length).Trim(new char[] { ' ' });
              }
 
 	    	String iface = prof.GetProfileValue(sectionCommand, "dst_port");
@@ -188,12 +188,12 @@ namespace USBAutorunGenerationTool
                     int sn_line = prof.GetProfileValueLineNumber(sectionCommand, "dst_net_no");
 
                     // When both keys are present, their line order in the section decides the
-                    // form: the IP form is used when dst_plc_ip sits on the lower line number.
-                    if (ip_line < sn_line)  // 数値が小さい程前に記述されている
+                    // form: the IP form is used when dst_plc_ip sits on the higher line number.
+                    if (sn_line < ip_line)  // 数値が小さい程前に記述されている
                     {
                         ReadIPAddress(prof, sectionCommand);
                     }
-                    else    // sn_line < ip_line
+                    else    // ip_line < sn_line
                     {
                         ReadStationNo();
                     }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using Properties = USBAutorunDefinitionFileCreationTool.Properties;
 
 namespace USBAutorunGenerationTool
@@ -153,9 +154,13 @@ namespace USBAutorunGenerationTool
         //パスからルートディレクトリを取得するメソッド
         public static string GetPathRoot(string path)
         {
-            // As Windows' Path.GetPathRoot for a drive letter, which System.IO.Path does not know
-            // under Mono on Linux: "B:\HGDATA01\a.zld" gives B:\ and "B:a" gives B:. A path with
-            // no drive gives "".
+            // As Windows' Path.GetPathRoot for a drive letter or a leading backslash, which
+            // System.IO.Path does not know under Mono on Linux: "B:\HGDATA01\a.zld" gives B:\,
+            // "B:a" gives B: and "\LOG\a.csv" gives \. Any other path gives "".
+            if (path != null && path.StartsWith("\\"))
+            {
+                return "\\";
+            }
             if (path == null || path.Length < 2 || !char.IsLetter(path[0]) || path[1] != ':')
             {
                 return "";
@@ -231,13 +236,11 @@ namespace USBAutorunGenerationTool
 
         public static string ReduceEscapeChars(string target)
         {
-            // Null passes through.
+            // Null passes through. One pass from the left, so that an escaped backslash is not read
+            // again as the start of \n: C:\\new gives C:\new.
             if (target != null)
             {
-                target = target.Replace("\\\"", "\"");
-                target = target.Replace("\\\\", "\\");
-                target = target.Replace("\\;", ";");
-                target = target.Replace("\\n", Environment.NewLine);
+                target = Regex.Replace(target, @"\\([""\\;n])", m => m.Groups[1].Value == "n" ? Environment.NewLine : m.Groups[1].Value);
             }
             return target;
         }

@@ -224,8 +224,8 @@ namespace USBAutorunGenerationTool
                 try
                 {
                     // int.Parse throws on a missing or non-numeric value, which then gives all
-                    // five commands.
-                    NumberOfCommand = int.Parse(prof.GetProfileValue(GLOBAL.Section_AUTORUN, GLOBAL.Key_item));
+                    // five commands; a count above five also gives five.
+                    NumberOfCommand = Math.Min(int.Parse(prof.GetProfileValue(GLOBAL.Section_AUTORUN, GLOBAL.Key_item)), GLOBAL.MaximumNumberOfCommands);
                 }
                 catch (Exception)
                 {

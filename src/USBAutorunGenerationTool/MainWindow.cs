@@ -374,7 +374,7 @@ namespace USBAutorunGenerationTool {
 			//	データが変更されているかをチェックして、されていたら
 			//	保存処理を行なう。
 			//
-			for(int Cnt = 0; Cnt < this.iniFileManager.NumberOfCommand; Cnt++) {
+			for(int Cnt = 0; Cnt < NUMBER_OF_COMMAND; Cnt++) {
 				if(this.iniFileManager.Commands[Cnt].Modified) {
 					DialogResult result		= CenterParentMsgBox.Show(this, Resources.ConfirmSave , Application.ProductName, 
 						MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -626,8 +626,8 @@ namespace USBAutorunGenerationTool {
 		/// 実行結果を返します。
 		/// </returns>
 		private DialogResult PerformSaveAs() {
-			// Returning Cancel on a validation failure stops New and Exit from discarding or
-			// closing.
+			// Returning Cancel on a validation failure or a failed write stops New and Exit from
+			// discarding or closing.
 			if(!Validator.ValidateVisibleCommands(this.iniFileManager.NumberOfCommand, this.iniFileManager.Commands, this) ) {
 				return DialogResult.Cancel;
 			}
@@ -646,6 +646,7 @@ namespace USBAutorunGenerationTool {
 					this.iniFileManager.WriteIniFile();
 				} catch(Exception exp) {
 					MessageBox.Show(exp.Message);
+					dlgRslt = DialogResult.Cancel;
 				}
 			}
 			return dlgRslt;
@@ -679,6 +680,7 @@ namespace USBAutorunGenerationTool {
 			CommandSettings dlg	= new CommandSettings(index, this.GetCommandSetting(index));
 			dlg.StartPosition	= FormStartPosition.CenterParent;
 			dlg.ShowDialog(this);
+			dlg.Dispose();
 		}
 		
 		/// <summary>

@@ -134,7 +134,7 @@ namespace USBAutorunGenerationTool
                 DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(str_dstPath));
                 // Strips the root and trailing half-width spaces, e.g. "E:\NVDATA\p" has root
                 // "E:\" and gives "NVDATA\p".
-                DstFolderPath = str_dstPath.Replace(GLOBAL.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
+                DstFolderPath = str_dstPath.Substring(GLOBAL.GetPathRoot(str_dstPath).Length).Trim(new char[] { ' ' });
             }
 
             //共通の読込処理

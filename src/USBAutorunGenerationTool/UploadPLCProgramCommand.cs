@@ -212,7 +212,7 @@ namespace USBAutorunGenerationTool
             else
             {
                 DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(str_dstPath));
-                DstFolderPath = str_dstPath.Replace(GLOBAL.GetPathRoot(str_dstPath), "").Trim(new char[] { ' ' });
+                DstFolderPath = str_dstPath.Substring(GLOBAL.GetPathRoot(str_dstPath).Length).Trim(new char[] { ' ' });
             }
 
 
@@ -242,7 +242,7 @@ namespace USBAutorunGenerationTool
                     int ipAddressLineNumber = prof.GetProfileValueLineNumber(sectionCommand, "src_plc_ip");
                     int stationNumberLineNumber = prof.GetProfileValueLineNumber(sectionCommand, "src_net_no");
 
-                    if (ipAddressLineNumber < stationNumberLineNumber)
+                    if (stationNumberLineNumber < ipAddressLineNumber)
                     {
                         ReadIPAddress(prof, sectionCommand);
                     }

@@ -25,7 +25,7 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
             "[COMMAND_3]\r\ntitle=\"コピー\\n2行目\"\r\ndst_path=\"A:\\BACKUP\"\r\nsrc_path=\"B:\\HGDATA01\\LOG\"\r\ncommand=FILE_COPY\r\n" +
             "[COMMAND_4]\r\ntitle=\"LADプログラム(ダウンロード)\"\r\ndst_net_no=20\r\ndst_port=COM2\r\nsrc_path=\"B:\\LDRDATA\\b.zld\"\r\ncommand=LDR_DOWNLOAD\r\n" +
             "[COMMAND_5]\r\ntitle=\"LADプログラム(アップロード)\"\r\nsrc_net_no=3\r\nsrc_port=COM1\r\ndst_path=A:\\LDRDATA\r\ncommand=LDR_UPLOAD\r\n" +
-            "[COMMENT]\r\ncomment=\"first\\nsecond\\;x\"\r\n";
+            "[COMMENT]\r\ncomment=\"first\\nsecond\\;x C:\\\\new\"\r\n";
 
         [Fact]
         public void SaveWritesEveryCommandInTheLanguagesCodePage()
@@ -62,7 +62,7 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
                     panel.DstDrive = Resources.driveSDCard;
                     panel.DstFolderPath = "LDRDATA";
                 });
-                Ui.Get<TextBox>(window, "tbComment").Text = "first" + NL + "second;x";
+                Ui.Get<TextBox>(window, "tbComment").Text = "first" + NL + @"second;x C:\new";
 
                 Assert.Empty(Ui.Save(window, path));
             }
@@ -77,16 +77,10 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
             File.WriteAllBytes(path, ShiftJis.GetBytes(Saved));
             using (MainWindow window = Ui.Start())
             {
-                OpenFileDialog open = Ui.Get<OpenFileDialog>(window, "openFileDialog");
-                open.FileName = path;
-                using (ModalWatch watch = new ModalWatch(form => Ui.Get<Button>(open, "openSaveButton").PerformClick()))
-                {
-                    Ui.MenuItem(window, 0, 1).PerformClick();
-                    Assert.Empty(watch.Messages);
-                }
+                Assert.Empty(Ui.Open(window, path));
 
                 Assert.Equal(0, Ui.Get<ComboBox>(window, "cmbLanguage").SelectedIndex);
-                Assert.Equal("first" + NL + "second;x", Ui.Get<TextBox>(window, "tbComment").Text);
+                Assert.Equal("first" + NL + @"second;x C:\new", Ui.Get<TextBox>(window, "tbComment").Text);
                 Assert.Equal("転送" + NL + NL, Ui.Get<Button>(window, "btnCommand1").Text);
                 Command[] commands = Enumerable.Range(0, 5).Select(window.GetCommandSetting).ToArray();
                 Assert.All(commands, command => Assert.True(command.Modified));
@@ -137,16 +131,25 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
             using (MainWindow window = Ui.Start())
             {
                 Ui.Register<DownloadNVProjectCommandUC>(window, 0, 0, "Kept", panel => panel.TbSrcPath = "a.znv");
-                OpenFileDialog open = Ui.Get<OpenFileDialog>(window, "openFileDialog");
-                open.FileName = path;
-                using (ModalWatch watch = new ModalWatch(form => Ui.Get<Button>(open, "openSaveButton").PerformClick()))
-                {
-                    Ui.MenuItem(window, 0, 1).PerformClick();
-                    Assert.Equal(new[] { Resources.ConfirmOpen, Resources.FileFormatError }, watch.Messages);
-                }
+                Assert.Equal(new[] { Resources.ConfirmOpen, Resources.FileFormatError }, Ui.Open(window, path));
                 Assert.Equal("Kept" + NL + NL, Ui.Get<Button>(window, "btnCommand1").Text);
                 Assert.Equal("5", Ui.Get<ComboBox>(window, "cmbNumberOfCommands").SelectedItem);
             }
+        }
+
+        [Fact]
+        public void AnItemCountAboveFiveOpensAndSavesAsFive()
+        {
+            string path = Ui.TempFile();
+            File.WriteAllText(path, "[AUTORUN]\r\nlanguage=European\r\nitem=7\r\n" + string.Concat(Enumerable.Range(1, 5).Select(i =>
+                "[COMMAND_" + i + "]\r\ntitle=\"C\"\r\ndst_path=\"B:\\OUT\"\r\nsrc_path=\"A:\\a.csv\"\r\ncommand=FILE_COPY\r\n")));
+            using (MainWindow window = Ui.Start())
+            {
+                Assert.Empty(Ui.Open(window, path));
+                Assert.Equal("5", Ui.Get<ComboBox>(window, "cmbNumberOfCommands").SelectedItem);
+                Assert.Empty(Ui.Save(window, path));
+            }
+            Assert.Contains("item=5\r\n", File.ReadAllText(path));
         }
 
         static T Read<T>(string keys) where T : Command, new()
@@ -159,20 +162,28 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
         }
 
         [Fact]
-        public void OverEthernetTheKeyWrittenFirstDecidesBetweenAddressAndStation()
+        public void OverEthernetTheKeyWrittenLastDecidesBetweenAddressAndStation()
         {
             const string Source = "src_path=B:\\a.zld\ndst_port=ETHER\n";
-            DownloadPLCProgramCommand download = Read<DownloadPLCProgramCommand>(Source + "dst_plc_ip=10.0.0.2\ndst_plc_port=5000\ndst_net_no=3\n");
+            DownloadPLCProgramCommand download = Read<DownloadPLCProgramCommand>(Source + "dst_net_no=3\ndst_plc_ip=10.0.0.2\ndst_plc_port=5000\n");
             Assert.Equal(new object[] { GLOBAL.IPAddress_Checked, "10.0.0.2", 5000 },
                 new object[] { download.DstStationNoOrIPAddress, download.DstIPAddress, download.DstPortNumber });
-            download = Read<DownloadPLCProgramCommand>(Source + "dst_net_no=3\ndst_plc_ip=10.0.0.2\n");
+            download = Read<DownloadPLCProgramCommand>(Source + "dst_plc_ip=10.0.0.2\ndst_net_no=3\n");
             Assert.Equal(new[] { GLOBAL.StationNo_Checked, 3 }, new[] { download.DstStationNoOrIPAddress, download.DstNetworkNumber });
 
             const string Destination = "dst_path=B:\\LDRDATA\nsrc_port=ETHER\n";
-            UploadPLCProgramCommand upload = Read<UploadPLCProgramCommand>(Destination + "src_net_no=3\nsrc_plc_ip=10.0.0.2\n");
+            UploadPLCProgramCommand upload = Read<UploadPLCProgramCommand>(Destination + "src_plc_ip=10.0.0.2\nsrc_net_no=3\n");
             Assert.Equal(new[] { GLOBAL.StationNo_Checked, 3 }, new[] { upload.SrcStationNoOrIPAddress, upload.SrcNetworkNumber });
-            upload = Read<UploadPLCProgramCommand>(Destination + "src_plc_ip=10.0.0.2\nsrc_net_no=3\n");
+            upload = Read<UploadPLCProgramCommand>(Destination + "src_net_no=3\nsrc_plc_ip=10.0.0.2\n");
             Assert.Equal(new object[] { GLOBAL.IPAddress_Checked, "10.0.0.2" }, new object[] { upload.SrcStationNoOrIPAddress, upload.SrcIPAddress });
+        }
+
+        [Fact]
+        public void APathRootedByABackslashKeepsItsFolders()
+        {
+            CopyDataCommand copy = Read<CopyDataCommand>("src_path=\"\\LOG\\a.csv\"\ndst_path=\"\\OUT\\DAY\"\n");
+            Assert.Equal(new[] { Resources.driveUSBFlashDrive, @"LOG\a.csv", @"OUT\DAY" }, new[] { copy.SrcDrive, copy.SrcPath, copy.DstFolderPath });
+            Assert.Equal(@"NVDATA\p", Read<UploadNVProjectCommand>("dst_path=\"\\NVDATA\\p\"\n").DstFolderPath);
         }
 
         [Fact]

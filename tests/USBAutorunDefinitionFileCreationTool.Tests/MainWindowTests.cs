@@ -164,6 +164,24 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
         }
 
         [Fact]
+        public void NewKeepsTheCommandsWhenTheSaveFails()
+        {
+            using (MainWindow window = Ui.Start())
+            {
+                Ui.Register<DownloadNVProjectCommandUC>(window, 0, 0, "T", panel => panel.TbSrcPath = "a.znv");
+                Ui.Get<ComboBox>(window, "cmbNumberOfCommands").SelectedIndex = 0;
+                SaveFileDialog save = Ui.Get<SaveFileDialog>(window, "saveFileDialog");
+                save.FileName = "/proc/x.ini";
+                using (ModalWatch watch = new ModalWatch(form => Ui.Get<Button>(save, "openSaveButton").PerformClick()) { Answer = DialogResult.Yes })
+                {
+                    Ui.MenuItem(window, 0, 0).PerformClick();
+                    Assert.Equal(2, watch.Messages.Count);
+                }
+                Assert.True(window.GetCommandSetting(0).Modified);
+            }
+        }
+
+        [Fact]
         public void ExitWithTwoRegisteredCommandsAsksOnceSavesAndCloses()
         {
             string path = Ui.TempFile();

@@ -106,6 +106,20 @@ namespace USBAutorunDefinitionFileCreationTool.Tests
             }
         }
 
+        /// <summary>
+        /// File > Open of path, answering every message box with OK; gives the messages shown.
+        /// </summary>
+        public static List<string> Open(MainWindow window, string path)
+        {
+            OpenFileDialog open = Get<OpenFileDialog>(window, "openFileDialog");
+            open.FileName = path;
+            using (ModalWatch watch = new ModalWatch(form => Get<Button>(open, "openSaveButton").PerformClick()))
+            {
+                MenuItem(window, 0, 1).PerformClick();
+                return watch.Messages;
+            }
+        }
+
         public static string TempFile()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ini");

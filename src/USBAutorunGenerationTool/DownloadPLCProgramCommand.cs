@@ -85,14 +85,14 @@ namespace USBAutorunGenerationTool
                 ((DownloadPLCProgramCommandUC)userControl).UseStationNumber == true)
              {
                 DstNetworkNumber = ((DownloadPLCProgramCommandUC)userControl).NetworkNumber;
-                DstStationNoOrIPAddress = 1;
+                DstStationNoOrIPAddress = GLOBAL.StationNo_Checked;
              }
              else if (DstInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet &&
                 ((DownloadPLCProgramCommandUC)userControl).UseIPAdress == true)
              {
                 DstIPAddress = ((DownloadPLCProgramCommandUC)userControl).IPAdress;
                 DstPortNumber = ((DownloadPLCProgramCommandUC)userControl).PortNumber;
-                DstStationNoOrIPAddress = 2;
+                DstStationNoOrIPAddress = GLOBAL.IPAddress_Checked;
              }
              else
              {
@@ -110,11 +110,11 @@ namespace USBAutorunGenerationTool
             
             // When the interface is Ethernet but the mode is neither 1 nor 2 (for example the
             // default 0), the last branch also runs and writes only dst_net_no.
-            if (DstInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && DstStationNoOrIPAddress == 1)
+            if (DstInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && DstStationNoOrIPAddress == GLOBAL.StationNo_Checked)
             {
                 prof.SetProfileValue(sectionCommandNum, "dst_net_no", DstNetworkNumber.ToString());
             }
-            else if (DstInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && DstStationNoOrIPAddress == 2)
+            else if (DstInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && DstStationNoOrIPAddress == GLOBAL.IPAddress_Checked)
             {
                 prof.SetProfileValue(sectionCommandNum, "dst_plc_port", DstPortNumber.ToString());
                 prof.SetProfileValue(sectionCommandNum, "dst_plc_ip", DstIPAddress);
@@ -214,7 +214,7 @@ namespace USBAutorunGenerationTool
                         }
                         catch
                         {
-                            this.DstStationNoOrIPAddress = 1;
+                            this.DstStationNoOrIPAddress = GLOBAL.StationNo_Checked;
                             this.DstNetworkNumber = 0;
                         }
                     }
@@ -232,9 +232,9 @@ namespace USBAutorunGenerationTool
                     {
                         DstNetworkNumber = 0;
                     }
-                    if (31 < DstNetworkNumber)
+                    if (GLOBAL.MaxNetworkNumber < DstNetworkNumber)
                     {
-                        DstNetworkNumber = 31;
+                        DstNetworkNumber = GLOBAL.MaxNetworkNumber;
                     }
                 }
                 catch
@@ -252,7 +252,7 @@ namespace USBAutorunGenerationTool
 	   }
         void ReadStationNo() // (1)station Noが有効
         {
-            DstStationNoOrIPAddress = 1;
+            DstStationNoOrIPAddress = GLOBAL.StationNo_Checked;
             // The Ethernet station number is reset to 0 when it is outside 0..15, rather than
             // clamped as on COM.
             if (DstNetworkNumber < 0 || 15 < DstNetworkNumber)
@@ -260,7 +260,7 @@ namespace USBAutorunGenerationTool
         }
         void ReadIPAddress(Profile prof, String sectionCommand) // (2)IPAddressが有効
         {
-            DstStationNoOrIPAddress = 2;
+            DstStationNoOrIPAddress = GLOBAL.IPAddress_Checked;
             // An IP address that fails validation is replaced by 192.168.0.1.
             if (Validator.ValidateIPAddress(DstIPAddress) == false) DstIPAddress = "192.168.0.1";
 

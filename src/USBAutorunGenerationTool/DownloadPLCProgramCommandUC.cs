@@ -466,7 +466,7 @@ namespace USBAutorunGenerationTool
                 // Needed because IP-address mode may have disabled it, and the radio buttons that
                 // re-enable it are now hidden.
                 this.nudNetworkNumber.Enabled = true;
-                this.nudNetworkNumber.Maximum = 31;
+                this.nudNetworkNumber.Maximum = GLOBAL.MaxNetworkNumber;
             }
         }
     }

@@ -89,7 +89,7 @@ namespace USBAutorunGenerationTool {
                     // The companion product's Language value overrides the system-derived culture.
                     // A null or unrecognised value matches no case and keeps the culture from
                     // SetCulture.
-                    switch ((string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Talvinia\Automation Organizer\about", "Language", null)) {
+                    switch ((string)Microsoft.Win32.Registry.GetValue(GLOBAL.RegKeyName_AO, GLOBAL.RegKeyValue_Language, null)) {
                         case "English":
                             ci = CultureInfo.GetCultureInfo("en-us");
                             break;
@@ -149,7 +149,7 @@ namespace USBAutorunGenerationTool {
 				// Only the last digit of InstallStatus decides. "01" and "11" give 1 and count as
 				// installed, while "00" and "10" do not. A missing value or a non-string value
 				// makes the parse or cast throw, which is caught below and reads as not installed.
-				installStatus = int.Parse((string)Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Talvinia\Automation Organizer\about", "InstallStatus", null));
+				installStatus = int.Parse((string)Microsoft.Win32.Registry.GetValue(GLOBAL.RegKeyName_AO, GLOBAL.RegKeyValue_InstallStatus, null));
 				installStatus %= 10;
 				switch (installStatus) {
 					case 0:
@@ -325,10 +325,10 @@ namespace USBAutorunGenerationTool {
 					// per original line.
 					string[] Lines		= Title.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 					for (int lineIndex = 0; lineIndex < Lines.Length; lineIndex++) {
-						if (Encoding.Convert(Encoding.UTF8, iniFileManager.GetEncodingFromLanguage(), Encoding.UTF8.GetBytes(Lines[lineIndex])).Length > 26) {
+						if (Encoding.Convert(Encoding.UTF8, iniFileManager.GetEncodingFromLanguage(), Encoding.UTF8.GetBytes(Lines[lineIndex])).Length > GLOBAL.MaxTitleChars_Per_Line) {
 							// 26文字以上は改行を入れる。 21 Aug 2018
 							for (int Cnt2 = 1; Cnt2 <= Lines[lineIndex].Length; Cnt2++) {
-								if (Encoding.Convert(Encoding.UTF8, iniFileManager.GetEncodingFromLanguage(), Encoding.UTF8.GetBytes(Lines[lineIndex].Substring(0,Cnt2))).Length >= 26) {
+								if (Encoding.Convert(Encoding.UTF8, iniFileManager.GetEncodingFromLanguage(), Encoding.UTF8.GetBytes(Lines[lineIndex].Substring(0,Cnt2))).Length >= GLOBAL.MaxTitleChars_Per_Line) {
 									Lines[lineIndex] = Lines[lineIndex].Insert(Cnt2, Environment.NewLine);
 									break;
 								}
@@ -345,7 +345,7 @@ namespace USBAutorunGenerationTool {
 					// ["ABC", ""], giving "ABC" plus two newlines.
 					string[] length		= NewTitle.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 					string TrimmedTitle = "";
-					for (int index = 0; index < 2 ; index++) {
+					for (int index = 0; index < GLOBAL.MaxLines_Title ; index++) {
 						TrimmedTitle += length[index];
 						TrimmedTitle += Environment.NewLine;
 					}
@@ -417,7 +417,7 @@ namespace USBAutorunGenerationTool {
 			//	データが変更されているかをチェックして、されていたら
 			//	別フォルダへの変更確認メッセージボックスを出す。
 			//
-			for(int Cnt = 0; Cnt < 5; Cnt++) {
+			for(int Cnt = 0; Cnt < NUMBER_OF_COMMAND; Cnt++) {
 				if(this.iniFileManager.Commands[Cnt].Modified) {
 					if(CenterParentMsgBox.Show(this, Resources.ConfirmOpen, Application.ProductName, 
 						MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK) {

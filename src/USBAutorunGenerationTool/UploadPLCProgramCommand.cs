@@ -112,13 +112,13 @@ namespace USBAutorunGenerationTool
             if(SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommandUC)userControl).UseStationNumber)
             {
                 SrcNetworkNumber = ((UploadPLCProgramCommandUC)userControl).SrcNetworkNumber;
-                SrcStationNoOrIPAddress = 1;
+                SrcStationNoOrIPAddress = GLOBAL.StationNo_Checked;
             }
             else if(SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommandUC)userControl).UseIPAdress)
             {
                 SrcIPAddress = ((UploadPLCProgramCommandUC)userControl).IPAdress;
                 SrcPortNumber = ((UploadPLCProgramCommandUC)userControl).PortNumber;
-                SrcStationNoOrIPAddress = 2;
+                SrcStationNoOrIPAddress = GLOBAL.IPAddress_Checked;
             }
             else
             {
@@ -149,11 +149,11 @@ namespace USBAutorunGenerationTool
 
             // Only the keys for the current mode are written. Mode 1 and every other case write
             // src_net_no, while mode 2 writes port and IP.
-            if (SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && SrcStationNoOrIPAddress == 1)
+            if (SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && SrcStationNoOrIPAddress == GLOBAL.StationNo_Checked)
             {
                 prof.SetProfileValue(sectionCommand, "src_net_no", SrcNetworkNumber.ToString());
             }
-            else if (SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && SrcStationNoOrIPAddress == 2)
+            else if (SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && SrcStationNoOrIPAddress == GLOBAL.IPAddress_Checked)
             {
                 prof.SetProfileValue(sectionCommand, "src_plc_port", SrcPortNumber.ToString());
                 prof.SetProfileValue(sectionCommand, "src_plc_ip", SrcIPAddress);
@@ -268,7 +268,7 @@ namespace USBAutorunGenerationTool
                         catch
                         {
                             // Falls back to station mode with network number 0.
-                            SrcStationNoOrIPAddress = 1;
+                            SrcStationNoOrIPAddress = GLOBAL.StationNo_Checked;
                             SrcNetworkNumber = 0;
                         }
                     }
@@ -283,7 +283,7 @@ namespace USBAutorunGenerationTool
                     // Serial network numbers are clamped to 0..31, e.g. 40 gives 31 and -2 gives
                     // 0.
                     if (SrcNetworkNumber < 0) { SrcNetworkNumber = 0; }
-                    if (31 < SrcNetworkNumber) { SrcNetworkNumber = 31; }
+                    if (GLOBAL.MaxNetworkNumber < SrcNetworkNumber) { SrcNetworkNumber = GLOBAL.MaxNetworkNumber; }
                 }
                 catch
                 {
@@ -313,7 +313,7 @@ namespace USBAutorunGenerationTool
         /// </summary>
         private void ReadStationNo()
         {
-            SrcStationNoOrIPAddress = 1;
+            SrcStationNoOrIPAddress = GLOBAL.StationNo_Checked;
 
             if(SrcNetworkNumber < 0 || 15 < SrcNetworkNumber) { SrcNetworkNumber = 0; };
         }
@@ -321,7 +321,7 @@ namespace USBAutorunGenerationTool
         private void ReadIPAddress(Profile prof, string sectionCommand)
         {
 
-            SrcStationNoOrIPAddress = 2;
+            SrcStationNoOrIPAddress = GLOBAL.IPAddress_Checked;
 
             // An invalid IP is replaced by a fixed default address.
             if (!Validator.ValidateIPAddress(SrcIPAddress))

@@ -184,12 +184,12 @@ namespace USBAutorunGenerationTool
             this.SrcInterfaceConnectedWithPLC = ((UploadPLCProgramCommand)command).SrcInterfaceConnectedWithPLC;
             // 1 selects station-number addressing and 2 selects IP addressing. Any other value,
             // and any COM port, restores only the network number.
-            if (this.SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommand)command).SrcStationNoOrIPAddress == 1)
+            if (this.SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommand)command).SrcStationNoOrIPAddress == GLOBAL.StationNo_Checked)
             {
                 this.UseStationNumber = true;
                 this.SrcNetworkNumber = ((UploadPLCProgramCommand)command).SrcNetworkNumber;
             }
-            else if (this.SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommand)command).SrcStationNoOrIPAddress == 2)
+            else if (this.SrcInterfaceConnectedWithPLC == GLOBAL.Interface_Ethernet && ((UploadPLCProgramCommand)command).SrcStationNoOrIPAddress == GLOBAL.IPAddress_Checked)
             {
                 this.UseIPAdress = true;
                 this.IPAdress = ((UploadPLCProgramCommand)command).SrcIPAddress;
@@ -288,7 +288,7 @@ namespace USBAutorunGenerationTool
                 // Re-enabled because an earlier IP-address choice disabled it, and the radio
                 // buttons that would undo that are now hidden.
                 this.nudNetworkNumber.Enabled = true;
-                this.nudNetworkNumber.Maximum = 31;
+                this.nudNetworkNumber.Maximum = GLOBAL.MaxNetworkNumber;
             }
         }
 

@@ -299,7 +299,7 @@ namespace USBAutorunGenerationTool
 			}
 
 			// The limit is 247 UTF-8 bytes whatever the language setting.
-			if (!ValidateCharacterCount(checkstring, 247, Encoding.UTF8, control))
+			if (!ValidateCharacterCount(checkstring, GLOBAL.MaxPathChars, Encoding.UTF8, control))
 			{
 				return false;
 			}
@@ -344,7 +344,7 @@ namespace USBAutorunGenerationTool
 				return false;
 			}
 
-			if (!ValidateCharacterCount(checkstring, 247, Encoding.UTF8, control))
+			if (!ValidateCharacterCount(checkstring, GLOBAL.MaxPathChars, Encoding.UTF8, control))
 			{
 				return false;
 			}
@@ -378,7 +378,7 @@ namespace USBAutorunGenerationTool
                 return false;
             }
 
-			if (!ValidateCharacterCount(checkstring, 247, Encoding.UTF8, control))
+			if (!ValidateCharacterCount(checkstring, GLOBAL.MaxPathChars, Encoding.UTF8, control))
             {
                 return false;
             }
@@ -399,13 +399,13 @@ namespace USBAutorunGenerationTool
         {
             // Lines are counted on the raw text. The byte limit below applies after
             // GLOBAL.AddEscapeChars, so any escapes added there count against the 52 bytes.
-            if( !ValidateNumberOfLines( checkstring, 2, control ) ){
+            if( !ValidateNumberOfLines( checkstring, GLOBAL.MaxLines_Title, control ) ){
                 return false;
             }
 
             checkstring = GLOBAL.AddEscapeChars(checkstring);
 
-			if (!ValidateCharacterCount(checkstring, 52, encode, control))
+			if (!ValidateCharacterCount(checkstring, GLOBAL.MaxTitleChars, encode, control))
 			{
 				return false;
 			}
@@ -423,13 +423,13 @@ namespace USBAutorunGenerationTool
         {
             // Allows up to 6 lines. As in ValidateTitle, the 324-byte limit applies to the escaped
             // text.
-            if( !ValidateNumberOfLines( checkstring, 6, control ) ){
+            if( !ValidateNumberOfLines( checkstring, GLOBAL.MaxLines_Comment, control ) ){
                 return false;
             }
 
             checkstring = GLOBAL.AddEscapeChars(checkstring);
 
-			if (!ValidateCharacterCount(checkstring, 324, encode, control))
+			if (!ValidateCharacterCount(checkstring, GLOBAL.MaxCommentChars, encode, control))
 			{
 				return false;
 			}

@@ -50,8 +50,8 @@ namespace USBAutorunGenerationTool
         }
         public string SrcInterfaceConnectedWithPLC
         {
-            get { return _srcIPAddress; }
-            set { _srcIPAddress = value; }
+            get { return _srcInterfaceConnectedWithPLC; }
+            set { _srcInterfaceConnectedWithPLC = value; }
         }
         public int SrcPortNumber
         {
@@ -61,8 +61,8 @@ namespace USBAutorunGenerationTool
         
         public string SrcIPAddress
         {
-            get { return _srcInterfaceConnectedWithPLC; }
-            set { _srcInterfaceConnectedWithPLC = value; }
+            get { return _srcIPAddress; }
+            set { _srcIPAddress = value; }
         }
         public int SrcStationNoOrIPAddress
         {

@@ -82,10 +82,10 @@ namespace USBAutorunGenerationTool
 
 		public override void SetData(MyUserControl userControl)
 		{
-			SrcDrive = ((CopyDataCommandUC)(object)userControl).SrcDrive;
-			DstDrive = ((CopyDataCommandUC)(object)userControl).DstDrive;
-			SrcPath = ((CopyDataCommandUC)(object)userControl).SrcPath;
-			DstFolderPath = ((CopyDataCommandUC)(object)userControl).DstFolderPath;
+			SrcDrive = ((CopyDataCommandUC)userControl).SrcDrive;
+			DstDrive = ((CopyDataCommandUC)userControl).DstDrive;
+			SrcPath = ((CopyDataCommandUC)userControl).SrcPath;
+			DstFolderPath = ((CopyDataCommandUC)userControl).DstFolderPath;
 		}
 
 		public override Profile SetIniFile(int num, Profile prof)

@@ -136,8 +136,7 @@ namespace USBAutorunGenerationTool
         
         public override Command CreateCommand()
         {
-        	CopyDataCommand tmpCommand = new CopyDataCommand();
-            return tmpCommand;
+            return new CopyDataCommand();
         }
         
         #region Validate

@@ -116,13 +116,13 @@ namespace USBAutorunGenerationTool
 		/// </summary>
 		public override void RestoreToGUI(Command command)
 		{
-			CmbSrcDrive = ((DownloadNVProjectCommand)(object)command).SrcDrive;
-			TbSrcPath = ((DownloadNVProjectCommand)(object)command).SrcPath;
-			CkbInitializeKeep = ((DownloadNVProjectCommand)(object)command).IsInitKeep;
-			CkbInitializeAlarmLog = ((DownloadNVProjectCommand)(object)command).IsInitAlarmLog;
-			CkbInitializeDataLog = ((DownloadNVProjectCommand)(object)command).IsInitDataLog;
-			CkbInitializeOperationLog = ((DownloadNVProjectCommand)(object)command).IsInitOperationLog;
-			CkbLaddarExecute = ((DownloadNVProjectCommand)(object)command).IsLaddarExecute;
+			CmbSrcDrive = ((DownloadNVProjectCommand)command).SrcDrive;
+			TbSrcPath = ((DownloadNVProjectCommand)command).SrcPath;
+			CkbInitializeKeep = ((DownloadNVProjectCommand)command).IsInitKeep;
+			CkbInitializeAlarmLog = ((DownloadNVProjectCommand)command).IsInitAlarmLog;
+			CkbInitializeDataLog = ((DownloadNVProjectCommand)command).IsInitDataLog;
+			CkbInitializeOperationLog = ((DownloadNVProjectCommand)command).IsInitOperationLog;
+			CkbLaddarExecute = ((DownloadNVProjectCommand)command).IsLaddarExecute;
 		}
 
 		public override Command CreateCommand()
@@ -138,9 +138,9 @@ namespace USBAutorunGenerationTool
 			string text = GLOBAL.TrimForPathValidation(TbSrcPath);
 			// Only panel project files with these two extensions are accepted.
 			List<string> extensionList = new List<string> { ".znv", ".znx" };
-			string language= ((MainWindow)((CommandSettings)(object)Parent).Owner).Language;
+			string language= ((MainWindow)((CommandSettings)Parent).Owner).Language;
 
-			if (!Validator.ValidatePathHMI(text, extensionList, (CommandSettings)(object)Parent, language))
+			if (!Validator.ValidatePathHMI(text, extensionList, (CommandSettings)Parent, language))
 			{
 				tbSrcPath.Focus();
 				return false;
@@ -154,7 +154,7 @@ namespace USBAutorunGenerationTool
 		{
 			// The access folder and NVDATA prefix go in front of whatever is already typed, so
 			// each click adds the prefix again.
-			tbSrcPath.Text = ((CommandSettings)(object)Parent).AccessFolder + "\\NVDATA\\" + tbSrcPath.Text;
+			tbSrcPath.Text = ((CommandSettings)Parent).AccessFolder + "\\NVDATA\\" + tbSrcPath.Text;
 			tbSrcPath.Focus();
 			// Puts the caret at the end so typing continues after the existing text.
 			tbSrcPath.Select(tbSrcPath.Text.Length, 0);

@@ -195,11 +195,11 @@ namespace USBAutorunGenerationTool {
 			HelpMenu.Items[1].Click += new EventHandler(HelpAbout_Click);
 
 			File.DropDown = FileMenu;
-			( (ContextMenuStrip)(File.DropDown) ).ShowImageMargin = true;
-			( (ContextMenuStrip)(File.DropDown) ).ShowCheckMargin = false;
+			FileMenu.ShowImageMargin = true;
+			FileMenu.ShowCheckMargin = false;
 			Help.DropDown = HelpMenu;
-			( (ContextMenuStrip)(Help.DropDown) ).ShowImageMargin = true;
-			( (ContextMenuStrip)(Help.DropDown) ).ShowCheckMargin = false;
+			HelpMenu.ShowImageMargin = true;
+			HelpMenu.ShowCheckMargin = false;
 
 			menu.Items.Add(File);
 			menu.Items.Add(Help);

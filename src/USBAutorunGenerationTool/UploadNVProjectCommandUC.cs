@@ -92,11 +92,9 @@ namespace USBAutorunGenerationTool
         public override Command CreateCommand()
         {
             //UploadNVProjectCommand クラスのインスタンスを生成
-
-            UploadNVProjectCommand command = new UploadNVProjectCommand();
-
             // The command starts empty. SetData fills it from this control.
-            return command;
+
+            return new UploadNVProjectCommand();
         }
 
         //--------------------------------------------------------------

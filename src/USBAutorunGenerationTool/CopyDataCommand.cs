@@ -103,38 +103,38 @@ namespace USBAutorunGenerationTool
 		public override Command ReadIniFile(int num, Profile prof)
 		{
 			string section = "COMMAND_" + num;
-			string text = prof.GetProfileValue(section, "src_path");
-			string profileValue = prof.GetProfileValue(section, "dst_path");
-			text = GLOBAL.TrimForReadIniFile(text);
-			profileValue = GLOBAL.TrimForReadIniFile(profileValue);
-			text = GLOBAL.ReduceDoubleQuotation(text);
-			profileValue = GLOBAL.ReduceDoubleQuotation(profileValue);
+			string srcPathWithDrive = prof.GetProfileValue(section, "src_path");
+			string dstPathWithDrive = prof.GetProfileValue(section, "dst_path");
+			srcPathWithDrive = GLOBAL.TrimForReadIniFile(srcPathWithDrive);
+			dstPathWithDrive = GLOBAL.TrimForReadIniFile(dstPathWithDrive);
+			srcPathWithDrive = GLOBAL.ReduceDoubleQuotation(srcPathWithDrive);
+			dstPathWithDrive = GLOBAL.ReduceDoubleQuotation(dstPathWithDrive);
 			// Strips half-width and full-width (U+3000) leading spaces so GetPathRoot sees the
 			// root.
-			text = text.TrimStart(' ', '\u3000');
-			profileValue = profileValue.TrimStart(' ', '\u3000');
+			srcPathWithDrive = srcPathWithDrive.TrimStart(' ', '\u3000');
+			dstPathWithDrive = dstPathWithDrive.TrimStart(' ', '\u3000');
 
 			// An empty or unrooted value falls back to GetDrive(null) and an empty path.
-			if (text == null || text == "" || GLOBAL.GetPathRoot(text) == "")
+			if (srcPathWithDrive == null || srcPathWithDrive == "" || GLOBAL.GetPathRoot(srcPathWithDrive) == "")
 			{
 				SrcDrive = GLOBAL.GetDrive(null);
 				SrcPath = "";
 			}
 			else
 			{
-				SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(text));
+				SrcDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(srcPathWithDrive));
 				// For "E:\logs\a.csv" the root is "E:\", which leaves SrcPath "logs\a.csv".
-				SrcPath = text.Substring(GLOBAL.GetPathRoot(text).Length).Trim(' ');
+				SrcPath = srcPathWithDrive.Substring(GLOBAL.GetPathRoot(srcPathWithDrive).Length).Trim(' ');
 			}
-			if (profileValue == null || profileValue == "" || GLOBAL.GetPathRoot(profileValue) == "")
+			if (dstPathWithDrive == null || dstPathWithDrive == "" || GLOBAL.GetPathRoot(dstPathWithDrive) == "")
 			{
 				DstDrive = GLOBAL.GetDrive(null);
 				DstFolderPath = "";
 			}
 			else
 			{
-				DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(profileValue));
-				DstFolderPath = profileValue.Substring(GLOBAL.GetPathRoot(profileValue).Length).Trim(' ');
+				DstDrive = GLOBAL.GetDrive(GLOBAL.GetPathRoot(dstPathWithDrive));
+				DstFolderPath = dstPathWithDrive.Substring(GLOBAL.GetPathRoot(dstPathWithDrive).Length).Trim(' ');
 			}
 			base.ReadIniFile(num, prof);
 			// An empty title after the base read falls back to the command's default name.

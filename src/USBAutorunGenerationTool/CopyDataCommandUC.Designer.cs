@@ -62,7 +62,7 @@ namespace USBAutorunGenerationTool
             this.sbtnSrcInsDropDown.ShowImageMargin = false;
             this.sbtnSrcInsDropDown.ShowItemToolTips = false;
             resources.ApplyResources(this.sbtnSrcInsDropDown, "sbtnSrcInsDropDown");
-            this.sbtnSrcInsDropDown.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+            this.sbtnSrcInsDropDown.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.sbtnSrcInsDropDown_ItemClicked);
             // 
             // lblDestination
             // 

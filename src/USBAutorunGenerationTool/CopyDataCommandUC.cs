@@ -170,10 +170,8 @@ namespace USBAutorunGenerationTool
 	    #endregion
 
         #region Insert access folder event handler
-        private void contextMenuStrip1_ItemClicked(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
+        private void sbtnSrcInsDropDown_ItemClicked(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
         {
-            // This handler serves the source menu; it is wired to sbtnSrcInsDropDown in the
-            // designer file despite its name.
             if (e.ClickedItem != srcDropDownSeparator)
             {
                 // The chosen folder is put in front of the existing text, not in place of it.

@@ -135,17 +135,17 @@ namespace USBAutorunGenerationTool
 		{
 			// The trimmed path is written back only when validation passes. On failure the box
 			// keeps the user's text and takes focus.
-			string text = GLOBAL.TrimForPathValidation(TbSrcPath);
+			string trimmedPath = GLOBAL.TrimForPathValidation(TbSrcPath);
 			// Only panel project files with these two extensions are accepted.
 			List<string> extensionList = new List<string> { ".znv", ".znx" };
 			string language= ((MainWindow)((CommandSettings)Parent).Owner).Language;
 
-			if (!Validator.ValidatePathHMI(text, extensionList, (CommandSettings)Parent, language))
+			if (!Validator.ValidatePathHMI(trimmedPath, extensionList, (CommandSettings)Parent, language))
 			{
 				tbSrcPath.Focus();
 				return false;
 			}
-			TbSrcPath = text;
+			TbSrcPath = trimmedPath;
 			return true;
 		}
 

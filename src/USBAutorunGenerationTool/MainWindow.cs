@@ -82,13 +82,13 @@ namespace USBAutorunGenerationTool {
 		/// カルチャーを言語にあわせてセットする。
 		/// </summary>
 		private void InitCulture() {
-            CultureInfo ci = this.SetCulture();
+            CultureInfo ci = this.GetSystemCulture();
             if (this.IsAOInstalled()) {
                 // AO が最初に Culture を設定していた.
                 try {
                     // The companion product's Language value overrides the system-derived culture.
                     // A null or unrecognised value matches no case and keeps the culture from
-                    // SetCulture.
+                    // GetSystemCulture.
                     switch ((string)Microsoft.Win32.Registry.GetValue(GLOBAL.RegKeyName_AO, GLOBAL.RegKeyValue_Language, null)) {
                         case "English":
                             ci = CultureInfo.GetCultureInfo("en-us");
@@ -102,7 +102,7 @@ namespace USBAutorunGenerationTool {
                     }
                 }
                 catch {
-                    ci = this.SetCulture();
+                    ci = this.GetSystemCulture();
                 }
             }
             try {
@@ -112,7 +112,7 @@ namespace USBAutorunGenerationTool {
             }
 		}
 
-        private CultureInfo SetCulture() {
+        private CultureInfo GetSystemCulture() {
             CultureInfo ci;
             // This uses the formatting culture's LCID, not the UI culture. 1028 (Traditional
             // Chinese) is also mapped to zh-CN, and every unlisted LCID falls back to English.
@@ -343,10 +343,10 @@ namespace USBAutorunGenerationTool {
 					// NewTitle always ends with a newline, so this split yields at least two
 					// entries and indexes 0 and 1 are always valid. For example, "ABC" becomes
 					// ["ABC", ""], giving "ABC" plus two newlines.
-					string[] length		= NewTitle.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+					string[] wrappedLines	= NewTitle.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
 					string TrimmedTitle = "";
 					for (int index = 0; index < GLOBAL.MaxLines_Title ; index++) {
-						TrimmedTitle += length[index];
+						TrimmedTitle += wrappedLines[index];
 						TrimmedTitle += Environment.NewLine;
 					}
 

@@ -137,7 +137,7 @@ namespace USBAutorunGenerationTool
 			// keeps the user's text and takes focus.
 			string trimmedPath = GLOBAL.TrimForPathValidation(TbSrcPath);
 			// Only panel project files with these two extensions are accepted.
-			List<string> extensionList = new List<string> { ".znv", ".znx" };
+			List<string> extensionList = new List<string> { GLOBAL.Ext_ZNV, GLOBAL.Ext_ZNX };
 			string language= ((MainWindow)((CommandSettings)Parent).Owner).Language;
 
 			if (!Validator.ValidatePathHMI(trimmedPath, extensionList, (CommandSettings)Parent, language))
